@@ -26,6 +26,7 @@ namespace Dalrazo.Sga.InventarioCajas
         static ConexionBd()
         {
             controladores = new Dictionary<string, Func<string, string, string, Action<string>, IDbConnection>>(StringComparer.OrdinalIgnoreCase);
+            controladores.Add("Oracle.ManagedDataAccess", ConexionOracleManagedDataAccess.Conectar);
 
             if (!controladores.Any())
             {
