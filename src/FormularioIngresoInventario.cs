@@ -92,6 +92,7 @@ namespace Dalrazo.Sga.InventarioCajas
 			Conector = conector;
 			Empresa = empresa;
 			Usuario = usuario;
+			conector.Ejecutar(contexto => prompts.ActualizarPrompts(contexto));
 			var parametros = conector.Ejecutar(contexto =>
 				{
 					return new

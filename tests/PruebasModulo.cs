@@ -38,6 +38,7 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
                 {
                     Assert.Equal("Ingreso de Inventario", f.Text);
                     Assert.Equal("FAMILIA:", Texto(f, "etiquetaTipoClasificacion"));
+                    Assert.Equal("Caja:", Texto(f, "etiquetaPedido"));
                     Assert.True(Buscar<Control>(f, "textoPale").Focused);
                     Cerrar(f);
                 }));
@@ -216,14 +217,21 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
         [Fact]
         public void UnSsccEsCajaYUnCeroCeroDesconocidoSeReintenta()
         {
-            Ejecutar(ElegirUsuario, Ingreso(f =>
-            {
-                Leer(f, "(00)123456789012345678");
-                Pantalla(f, "ART2", "Tuerca M4", "L002", "TUERCAS", "10", "AME", "A0102");
-                Leer(f, "00ABC");
-                Pantalla(f, "ART2", "Tuerca M4", "L003", "TUERCAS", "5", "EUR", "A0103");
-                Cerrar(f);
-            }));
+            Ejecutar(ElegirUsuario,
+                Ingreso(f =>
+                {
+                    Leer(f, "(00)123456789012345678");
+                    Pantalla(f, "ART2", "Tuerca M4", "L002", "TUERCAS", "10", "AME", "A0102");
+                    Leer(f, "00ABC");
+                    Pantalla(f, "ART2", "Tuerca M4", "L003", "TUERCAS", "5", "EUR", "A0103");
+                    Leer(f, "00000000000000000000");
+                    Cerrar(f);
+                }),
+                ("CuadroMensaje", f =>
+                {
+                    Assert.Equal("La caja 000000000000000000 no existe.", Texto(f, "etiquetaMensaje"));
+                    Pulsar(f, "botonAceptar");
+                }));
         }
     }
 }
