@@ -123,11 +123,7 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
                     Pantalla(f, "ART1", "Tornillo M4", "L001", "FERRETERIA", "2", "EUR", "A0101");
                     Cerrar(f);
                 }),
-                ("CuadroMensaje", f =>
-                {
-                    Assert.Equal("El código leído no es ni ubicación ni palé.", Texto(f, "etiquetaMensaje"));
-                    Pulsar(f, "botonAceptar");
-                }));
+                Mensaje("El código leído no es ni ubicación ni palé."));
         }
 
         [Fact]
@@ -192,11 +188,7 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
                     Pantalla(f, "ART1", "Tornillo M4", "L001", "FERRETERIA", "2", "EUR", "A0101");
                     Cerrar(f);
                 }),
-                ("CuadroMensaje", f =>
-                {
-                    Assert.Equal("La ubicación Z9 no existe.", Texto(f, "etiquetaMensaje"));
-                    Pulsar(f, "botonAceptar");
-                }));
+                Mensaje("La ubicación Z9 no existe."));
         }
 
         [Fact]
@@ -227,11 +219,7 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
                     Leer(f, "00000000000000000000");
                     Cerrar(f);
                 }),
-                ("CuadroMensaje", f =>
-                {
-                    Assert.Equal("La caja 000000000000000000 no existe.", Texto(f, "etiquetaMensaje"));
-                    Pulsar(f, "botonAceptar");
-                }));
+                Mensaje("La caja 000000000000000000 no existe."));
         }
     }
 }

@@ -108,5 +108,17 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
         {
             return ("FormularioIngresoInventario", accion);
         }
+
+        /// <summary>
+        /// The message box, which must show that text; OK closes it.
+        /// </summary>
+        public static (string, Action<Form>) Mensaje(string texto)
+        {
+            return ("CuadroMensaje", f =>
+            {
+                Xunit.Assert.Equal(texto, Texto(f, "etiquetaMensaje"));
+                Pulsar(f, "botonAceptar");
+            });
+        }
     }
 }
