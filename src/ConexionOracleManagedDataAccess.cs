@@ -107,8 +107,6 @@ namespace Dalrazo.Sga.InventarioCajas
                 return null;
             }
 
-            conexion.Close();
-
             return conexion;
         }
 

@@ -126,8 +126,8 @@ namespace Dalrazo.Sga.InventarioCajas
 			var gaart_cod = this.textoCodigoArticulo.Text;
 			var lote = this.textoLote.Text;
 			// This is the warehouse from the last successful lookup, or the default one loaded in
-			// the constructor.
-			var gaalmnom_cod = this.almacen.Codigo;
+			// the constructor; the default parameter when the lookup returned none.
+			var gaalmnom_cod = (this.almacen != null) ? this.almacen.Codigo : param_gacaja_gaalmnom_def;
 			var gaubic_cod = this.textoUbicacion.Text;
 			var gaubic_des = this.textoNuevaUbicacion.Text;
 			// The quantity stays null when the field is empty or fails to parse, so an unreadable

@@ -31,11 +31,10 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
             configuracion.AppSettings.Settings.Add("controlador", nombre);
         }
 
-        private static void Abrir(IDbConnection conexion)
+        private static void Abierta(IDbConnection conexion)
         {
             Assert.NotNull(conexion);
-            Assert.Equal(ConnectionState.Closed, conexion.State);
-            conexion.Open();
+            Assert.Equal(ConnectionState.Open, conexion.State);
             conexion.Dispose();
         }
 
@@ -45,7 +44,7 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
             foreach (string controlador in new[] { "", "oracle.manageddataaccess" })
             {
                 Controlador(controlador);
-                Abrir(ConexionBd.Conectar(Usuario, Password, Bd, errores.Add));
+                Abierta(ConexionBd.Conectar(Usuario, Password, Bd, errores.Add));
             }
             Assert.Empty(errores);
         }
@@ -61,8 +60,8 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
         [Fact]
         public void ConexionOracleConecta()
         {
-            Abrir(ConexionOracleManagedDataAccess.Conectar(Usuario, Password, Bd, errores.Add));
-            Abrir(ConexionOracleManagedDataAccess.Conectar("User Id={0};Password={1};Data Source={2}", Usuario, Password, Bd, errores.Add));
+            Abierta(ConexionOracleManagedDataAccess.Conectar(Usuario, Password, Bd, errores.Add));
+            Abierta(ConexionOracleManagedDataAccess.Conectar("User Id={0};Password={1};Data Source={2}", Usuario, Password, Bd, errores.Add));
             Assert.Empty(errores);
         }
 
@@ -80,7 +79,6 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
         {
             using (IDbConnection conexion = ConexionOracleManagedDataAccess.Conectar(Usuario, Password, Bd))
             {
-                conexion.Open();
                 using (IDbTransaction transaccion = conexion.BeginTransaction())
                 {
                     using (IDbCommand cmd = conexion.CreateCommand())

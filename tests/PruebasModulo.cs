@@ -152,6 +152,12 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
                 Assert.True(Buscar<Control>(f, "textoPale").Focused);
                 Leer(f, "CAJA1");
                 Pantalla(f, "ART1", "Tornillo M4", "L001", "FERRETERIA", "3", "EUR", "A0104");
+                // A box with no warehouse yet is placed in the default one.
+                Leer(f, "CAJA2");
+                Escribir(f, "textoNuevaUbicacion", "A0103");
+                Pulsar(f, "botonAceptar");
+                Leer(f, "CAJA2");
+                Pantalla(f, "ART2", "Tuerca M4", "L005", "TUERCAS", "6", "EUR", "A0103");
                 Cerrar(f);
             }));
         }
