@@ -356,9 +356,9 @@ namespace Dalrazo.Sga.InventarioCajas
 					// the type stays "CAJA_UBIC" and the final branch clears the screen.
 					if (tipo == "CAJA_UBIC")
 					{
-						bool esCaja;
-						if (FormularioSolicitarUbicacion.Abrir(Conector, this.Icono, cadena, out esCaja) == DialogResult.OK)
-							tipo = (esCaja)?"UBIC":"CAJA";
+						bool esUbicacion;
+						if (FormularioSolicitarUbicacion.Abrir(Conector, this.Icono, cadena, out esUbicacion) == DialogResult.OK)
+							tipo = (esUbicacion)?"UBIC":"CAJA";
 					}
 					// An unknown code shows a message and leaves the screen untouched.
 					if (string.IsNullOrEmpty(tipo))
