@@ -48,10 +48,7 @@ namespace Dalrazo.Sga.InventarioCajas
             {
                 DialogResult dr = form.ShowDialog();
 
-                if (dr == DialogResult.OK)
-                    esUbicacion = form.esUbicacion;
-                else
-                    esUbicacion = form.esUbicacion;
+                esUbicacion = form.esUbicacion;
 
                 return dr;
             }
