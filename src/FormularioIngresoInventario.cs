@@ -26,7 +26,7 @@ namespace Dalrazo.Sga.InventarioCajas
 
 		private FocoInicial focoInicial;
 		private CuadroTextoEANUC textoPale;
-		private System.Windows.Forms.Label etiquetaPedido;
+		private System.Windows.Forms.Label etiquetaPale;
 		private System.Windows.Forms.Label label2;
 		private CuadroTexto textoNuevaUbicacion;
 		private System.Windows.Forms.Label label1;
@@ -429,7 +429,7 @@ namespace Dalrazo.Sga.InventarioCajas
 			this.textoUbicacion = new Dalrazo.Windows.Forms.CuadroTexto();
 			this.tablaCantidad = new System.Windows.Forms.TableLayoutPanel();
 			this.textoCantidad = new Dalrazo.Windows.Forms.CuadroTexto();
-			this.etiquetaPedido = new System.Windows.Forms.Label();
+			this.etiquetaPale = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.textoNuevaUbicacion = new Dalrazo.Windows.Forms.CuadroTexto();
@@ -460,11 +460,11 @@ namespace Dalrazo.Sga.InventarioCajas
 			this.marco1.Controls.Add(this.textoNuevaUbicacion);
 			this.marco1.Controls.Add(this.label1);
 			this.marco1.Controls.Add(this.textoUbicacion);
-			this.marco1.Controls.Add(this.etiquetaPedido);
+			this.marco1.Controls.Add(this.etiquetaPale);
 			this.marco1.Controls.Add(this.textoPale);
 			this.marco1.Text = "Ingreso de Inventario";
 			this.marco1.Controls.SetChildIndex(this.textoPale, 0);
-			this.marco1.Controls.SetChildIndex(this.etiquetaPedido, 0);
+			this.marco1.Controls.SetChildIndex(this.etiquetaPale, 0);
 			this.marco1.Controls.SetChildIndex(this.textoUbicacion, 0);
 			this.marco1.Controls.SetChildIndex(this.label1, 0);
 			this.marco1.Controls.SetChildIndex(this.textoNuevaUbicacion, 0);
@@ -530,16 +530,16 @@ namespace Dalrazo.Sga.InventarioCajas
 			this.textoCantidad.Size = new System.Drawing.Size(45, 20);
 			this.textoCantidad.TabIndex = 33;
 			// 
-			// etiquetaPedido
+			// etiquetaPale
 			// 
-			this.etiquetaPedido.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
-			this.etiquetaPedido.AutoSize = true;
-			this.prompts.SetItem(this.etiquetaPedido, "prompt1");
-			this.etiquetaPedido.Location = new System.Drawing.Point(3, 25);
-			this.etiquetaPedido.Name = "etiquetaPedido";
-			this.etiquetaPedido.Size = new System.Drawing.Size(38, 13);
-			this.etiquetaPedido.TabIndex = 11;
-			this.etiquetaPedido.Text = "SSCC:";
+			this.etiquetaPale.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Right));
+			this.etiquetaPale.AutoSize = true;
+			this.prompts.SetItem(this.etiquetaPale, "prompt1");
+			this.etiquetaPale.Location = new System.Drawing.Point(3, 25);
+			this.etiquetaPale.Name = "etiquetaPale";
+			this.etiquetaPale.Size = new System.Drawing.Size(38, 13);
+			this.etiquetaPale.TabIndex = 11;
+			this.etiquetaPale.Text = "SSCC:";
 			// 
 			// label1
 			// 

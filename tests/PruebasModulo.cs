@@ -38,7 +38,7 @@ namespace Dalrazo.Sga.InventarioCajas.Tests
                 {
                     Assert.Equal("Ingreso de Inventario", f.Text);
                     Assert.Equal("FAMILIA:", Texto(f, "etiquetaTipoClasificacion"));
-                    Assert.Equal("Caja:", Texto(f, "etiquetaPedido"));
+                    Assert.Equal("Caja:", Texto(f, "etiquetaPale"));
                     Assert.True(Buscar<Control>(f, "textoPale").Focused);
                     Cerrar(f);
                 }));
